@@ -1,0 +1,22 @@
+using System;
+
+namespace CorreccionExamen3TClasesEj3
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            Trivial t = new Trivial();
+
+            t.DesordenaTarjetas();
+
+            for (int i = 0; i < 4; i++)
+            {
+                Console.WriteLine(t.RobaTarjeta().LeePregunta(Categoria.Geografia));
+
+            }
+
+            Console.ReadKey();
+        }
+    }
+}
