@@ -6,6 +6,13 @@ namespace CorreccionExamen3TClasesEj3
     {
         static void Main(string[] args)
         {
+            // Con el argumento nueva crea una tarjeta y termina
+            if (args.Length == 1 && args[0] == "nueva")
+            {
+                new TarjetaPreguntas();
+                return;
+            }
+
             Trivial t = new Trivial();
 
             t.DesordenaTarjetas();
