@@ -19,7 +19,13 @@ namespace CorreccionExamen3TClasesEj3
 
             for (int i = 0; i < 4; i++)
             {
-                Console.WriteLine(t.RobaTarjeta().LeePregunta(Categoria.Geografia));
+                TarjetaPreguntas tp = t.RobaTarjeta();
+                if (tp == null)
+                {
+                    Console.WriteLine("No hay tarjetas en la carpeta");
+                    break;
+                }
+                Console.WriteLine(tp.LeePregunta(Categoria.Geografia));
 
             }
 

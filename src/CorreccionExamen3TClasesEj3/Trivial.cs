@@ -45,6 +45,11 @@ namespace CorreccionExamen3TClasesEj3
 
         public TarjetaPreguntas RobaTarjeta()
         {
+            // Sin tarjetas no hay nada que robar
+            if (this.listaTarjetas.Count == 0)
+            {
+                return null;
+            }
             // Coge la tarjeta de arriba
             TarjetaPreguntas aux = this.listaTarjetas[0];
             // La borra de su posición inicial

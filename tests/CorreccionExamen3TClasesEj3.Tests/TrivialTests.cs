@@ -37,6 +37,9 @@ namespace CorreccionExamen3TClasesEj3
         [Fact]
         public void RobaCuatroTarjetasYLaCuartaRepiteLaPrimera()
         {
+            // Sin tarjetas en la carpeta no se roba ninguna
+            Assert.Null(new Trivial().RobaTarjeta());
+
             CreaTarjeta("a");
             CreaTarjeta("b");
             CreaTarjeta("c");
