@@ -102,8 +102,7 @@ namespace CorreccionExamen3TClasesEj3
 
         public String LeeRespuesta(Categoria categoria)
         {
-            int iCategoria = (int)categoria;
-            return respuestas[iCategoria];
+            return respuestas[(int)categoria];
         }
     }
 }
